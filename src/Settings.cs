@@ -113,11 +113,12 @@ namespace ResizeImages
 					// Any type name other than Settings in the stream raises
 					// SerializationException, which is handled below.
 					binarySettings.Binder = new SettingsOnlyBinder();
-					FileStream readerFileStream = new FileStream(this.settingsFile, FileMode.Open, FileAccess.Read);
-					// This replaces the caller's reference, not this instance. On failure it keeps
-					// its old value.
-					settings = (Settings)binarySettings.Deserialize(readerFileStream);
-					readerFileStream.Close();
+					using (FileStream readerFileStream = new FileStream(this.settingsFile, FileMode.Open, FileAccess.Read))
+					{
+						// This replaces the caller's reference, not this instance. On failure it keeps
+						// its old value.
+						settings = (Settings)binarySettings.Deserialize(readerFileStream);
+					}
 				}
 				catch (SerializationException ex)
 				{

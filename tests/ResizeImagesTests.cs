@@ -93,6 +93,25 @@ namespace ResizeImages.Tests
 		}
 
 		[Fact]
+		public void SettingsAreSavedAfterCorruptFileFailedToLoad()
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, "not settings");
+			Settings settings = new Settings();
+			using (Timer timer = new Timer())
+			{
+				// Closes the message box that tells of the failed load
+				timer.Tick += delegate { if (Application.OpenForms.Count > 0) Application.OpenForms[0].Close(); };
+				timer.Start();
+				settings.LoadData(ref settings, file);
+			}
+			settings.WidthResultImage = "300";
+			settings.SaveData();
+			settings.LoadData(ref settings);
+			Assert.Equal("300", settings.WidthResultImage);
+		}
+
+		[Fact]
 		public void InnerExceptionsListsOuterFirstAndStackTracesOnlyWhenAsked()
 		{
 			Exception ex;
